@@ -1,0 +1,45 @@
+using System.Collections.Generic;
+
+namespace WeldeVia
+{
+	public static class WhatsappBulkSenderModule
+	{
+
+		#region " Properties "
+		private static List<WhatsAppWebView> _WhatsAppIntances = new List<WhatsAppWebView>();
+		public static List<WhatsAppWebView> WhatsAppIntances
+		{
+			get
+			{
+				return _WhatsAppIntances;
+			}
+		}
+
+		private static WhatsAppWebView _DefaultWhatsAppInstance;
+		public static WhatsAppWebView DefaultWhatsAppInstance
+		{
+			get
+			{
+				return _DefaultWhatsAppInstance;
+			}
+			set
+			{
+				_DefaultWhatsAppInstance = value;
+			}
+		}
+
+		private static Bulk _CurrentBulk;
+		public static Bulk CurrentBulk
+		{
+			get
+			{
+				return _CurrentBulk;
+			}
+			set
+			{
+				_CurrentBulk = value;
+			}
+		}
+		#endregion
+	}
+}
