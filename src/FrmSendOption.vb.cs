@@ -387,14 +387,12 @@ namespace WeldeVia
 			ComboBox1.Items.Clear();
 			foreach (WhatsAppWebView instance in WhatsappBulkSenderModule.WhatsAppIntances)
 			{
-				ComboBoxItem item = new ComboBoxItem(instance.AccountName, instance);
-				ComboBox1.Items.Add(item);
+				ComboBox1.Items.Add(new ComboBoxItem(instance.AccountName, instance));
 			}
 			CheckedListBox1.Items.Clear();
-			foreach (WhatsAppWebView instance2 in WhatsappBulkSenderModule.WhatsAppIntances)
+			foreach (WhatsAppWebView instance in WhatsappBulkSenderModule.WhatsAppIntances)
 			{
-				ComboBoxItem item2 = new ComboBoxItem(instance2.AccountName, instance2);
-				CheckedListBox1.Items.Add(item2);
+				CheckedListBox1.Items.Add(new ComboBoxItem(instance.AccountName, instance));
 			}
 		}
 
