@@ -7,16 +7,16 @@ namespace WeldeVia
 	{
 
 		#region " Properties "
-		private List<WhatsAppWebView> _Instaces;
-		public List<WhatsAppWebView> Instaces
+		private List<WhatsAppWebView> _Instances;
+		public List<WhatsAppWebView> Instances
 		{
 			get
 			{
-				return _Instaces;
+				return _Instances;
 			}
 			set
 			{
-				_Instaces = value;
+				_Instances = value;
 			}
 		}
 

@@ -385,12 +385,12 @@ namespace WeldeVia
 		private void FrmSendOption_Load(object sender, EventArgs e)
 		{
 			ComboBox1.Items.Clear();
-			foreach (WhatsAppWebView instance in WhatsappBulkSenderModule.WhatsAppIntances)
+			foreach (WhatsAppWebView instance in WhatsappBulkSenderModule.WhatsAppInstances)
 			{
 				ComboBox1.Items.Add(new ComboBoxItem(instance.AccountName, instance));
 			}
 			CheckedListBox1.Items.Clear();
-			foreach (WhatsAppWebView instance in WhatsappBulkSenderModule.WhatsAppIntances)
+			foreach (WhatsAppWebView instance in WhatsappBulkSenderModule.WhatsAppInstances)
 			{
 				CheckedListBox1.Items.Add(new ComboBoxItem(instance.AccountName, instance));
 			}
@@ -419,7 +419,7 @@ namespace WeldeVia
 					list.Add(item.Value);
 				}
 			}
-			WhatsappBulkSenderModule.CurrentBulk.Instaces = list;
+			WhatsappBulkSenderModule.CurrentBulk.Instances = list;
 			WhatsappBulkSenderModule.CurrentBulk.SwitchAfter = Convert.ToInt32(NumericUpDown1.Value);
 			DialogResult = DialogResult.OK;
 			Close();

@@ -20,16 +20,16 @@ namespace WeldeVia
 			{
 				WhatsAppWebView instance = new WhatsAppWebView();
 				instance.AccountName = name;
-				WhatsappBulkSenderModule.WhatsAppIntances.Add(instance);
+				WhatsappBulkSenderModule.WhatsAppInstances.Add(instance);
 			}
-			WhatsappBulkSenderModule.DefaultWhatsAppInstance = WhatsappBulkSenderModule.WhatsAppIntances[0];
+			WhatsappBulkSenderModule.DefaultWhatsAppInstance = WhatsappBulkSenderModule.WhatsAppInstances[0];
 			WhatsappBulkSenderModule.CurrentBulk = new Bulk();
 			Application.EnableVisualStyles();
 			DialogResult result = new FrmSendOption().ShowDialog();
 			Console.WriteLine(result);
 			if (result == DialogResult.OK)
 			{
-				foreach (WhatsAppWebView instance in WhatsappBulkSenderModule.CurrentBulk.Instaces)
+				foreach (WhatsAppWebView instance in WhatsappBulkSenderModule.CurrentBulk.Instances)
 				{
 					Console.WriteLine(instance.AccountName);
 				}

@@ -6,12 +6,12 @@ namespace WeldeVia
 	{
 
 		#region " Properties "
-		private static List<WhatsAppWebView> _WhatsAppIntances = new List<WhatsAppWebView>();
-		public static List<WhatsAppWebView> WhatsAppIntances
+		private static List<WhatsAppWebView> _WhatsAppInstances = new List<WhatsAppWebView>();
+		public static List<WhatsAppWebView> WhatsAppInstances
 		{
 			get
 			{
-				return _WhatsAppIntances;
+				return _WhatsAppInstances;
 			}
 		}
 

@@ -31,7 +31,7 @@ namespace WeldeVia.Tests
 
 		private static string Run(Action<FrmSendOption> answer, params string[] names)
 		{
-			WhatsappBulkSenderModule.WhatsAppIntances.Clear();
+			WhatsappBulkSenderModule.WhatsAppInstances.Clear();
 			WhenOpen(form => form is FrmSendOption, form => answer((FrmSendOption)form));
 			TextWriter stdout = Console.Out;
 			StringWriter output = new StringWriter();
@@ -64,7 +64,7 @@ namespace WeldeVia.Tests
 		{
 			string output = Run(dialog => dialog.BtnOk.PerformClick(), "Alice", "Bob");
 			Assert.Equal("OK\nAlice\n1\n", output);
-			Assert.Same(WhatsappBulkSenderModule.DefaultWhatsAppInstance, Assert.Single(WhatsappBulkSenderModule.CurrentBulk.Instaces));
+			Assert.Same(WhatsappBulkSenderModule.DefaultWhatsAppInstance, Assert.Single(WhatsappBulkSenderModule.CurrentBulk.Instances));
 		}
 
 		[Fact]
@@ -104,7 +104,7 @@ namespace WeldeVia.Tests
 			Assert.Equal("Select account from the list.", message);
 			Assert.True(stayedOpen);
 			Assert.Equal("Cancel\n", output);
-			Assert.Null(WhatsappBulkSenderModule.CurrentBulk.Instaces);
+			Assert.Null(WhatsappBulkSenderModule.CurrentBulk.Instances);
 		}
 
 		[Fact]
@@ -118,7 +118,7 @@ namespace WeldeVia.Tests
 				dialog.BtnCancel.PerformClick();
 			}, "Alice", "Bob");
 			Assert.Equal("Cancel\n", output);
-			Assert.Null(WhatsappBulkSenderModule.CurrentBulk.Instaces);
+			Assert.Null(WhatsappBulkSenderModule.CurrentBulk.Instances);
 			Assert.Equal(0, WhatsappBulkSenderModule.CurrentBulk.SwitchAfter);
 		}
 
