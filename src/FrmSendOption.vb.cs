@@ -464,7 +464,7 @@ namespace WeldeVia
 		}
 		#endregion
 
-		#region " Constructur "
+		#region " Constructor "
 		public ComboBoxItem(string text, object value)
 		{
 			Text = text;
